@@ -1,4 +1,3 @@
-using scm.View;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,4 +1,3 @@
-using scm.View;
 using System.Windows;
 
 namespace scm
