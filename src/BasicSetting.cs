@@ -16,7 +16,7 @@ namespace scm
         public string Description { get; set; }
         public Parm_Data_Type DataType { get; set; }
         public Parm_Permission Permission { get; set; }
-        public readonly UInt16 ID;
+        public UInt16 ID { get; }
         public bool IsTheNumberOfValueTooMany;
         public Dictionary<string, string> ValueDictionary = new();
         public event PropertyChangedEventHandler PropertyChanged;

@@ -5,7 +5,7 @@ namespace System.Windows.Interactivity
     /// <summary>
     /// Attach sets AssociatedObject and calls OnAttached; Detach calls OnDetaching and clears it.
     /// </summary>
-    public abstract class Behavior<T> : DependencyObject where T : DependencyObject
+    public abstract class Behavior<T> : DependencyObject, IAttachedObject where T : DependencyObject
     {
         protected T AssociatedObject { get; private set; }
 
@@ -28,5 +28,13 @@ namespace System.Windows.Interactivity
         protected virtual void OnDetaching()
         {
         }
+    }
+
+    /// <summary>
+    /// What BehaviorCollection attaches to its owner, whatever the behavior's type argument.
+    /// </summary>
+    public interface IAttachedObject
+    {
+        void Attach(DependencyObject dependencyObject);
     }
 }
