@@ -1902,7 +1902,7 @@ namespace scm
                         // throws KeyNotFoundException, and fields already assigned in this block
                         // keep their new values.
                         Settings[2103].SelectedValue = Settings[2103].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 3, 2).ToString()];
-                        Settings[2105].SelectedValue = Settings[2105].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 5, 2).ToString()];
+                        Settings[2105].SelectedValue = Settings[2105].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 5, 3).ToString()];
                         Settings[2108].SelectedValue = Settings[2108].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 8, 1).ToString()];
                         Settings[2109].SelectedValue = Settings[2109].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 9, 1).ToString()];
                         Settings[2110].SelectedValue = Settings[2110].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 10, 1).ToString()];
@@ -1925,7 +1925,7 @@ namespace scm
                         ushort settingTwo = (ushort)(list[6] * 256 + list[7]);
                         ushort settingThree = (ushort)(list[8] * 256 + list[9]);
                         Settings[2103].SelectedValue = Settings[2103].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 3, 2).ToString()];
-                        Settings[2105].SelectedValue = Settings[2105].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 5, 2).ToString()];
+                        Settings[2105].SelectedValue = Settings[2105].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 5, 3).ToString()];
                         Settings[2108].SelectedValue = Settings[2108].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 8, 1).ToString()];
                         Settings[2109].SelectedValue = Settings[2109].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 9, 1).ToString()];
                         Settings[2110].SelectedValue = Settings[2110].ValueDictionary[SCM_Utilities.GetBitValue(settingOne, 10, 1).ToString()];

@@ -687,8 +687,8 @@ namespace scm
                     }
                 }
 
-                // isDownloadSuccess ends up holding only the MCU decode result, which replaces the
-                // engine result.
+                // Ok only when both the engine and the MCU replies decode; the MCU decode runs
+                // either way.
                 isDownloadSuccess = device.EngineDownloadResponseDecode(engineCmdDict);
                 ExitSettingMode();
                 Dictionary<string, string> mcuCmdDict = device.MCUDownloadCommandList();
@@ -705,7 +705,7 @@ namespace scm
                     mcuCmdDict[key] = SCM_Utilities.GetString(rrr.ToArray());
                 }
 
-                isDownloadSuccess = device.MCUDownloadResponseDecode(mcuCmdDict);
+                isDownloadSuccess = device.MCUDownloadResponseDecode(mcuCmdDict) && isDownloadSuccess;
             });
             BusyIndicator(false);
             StatusTextBlock.Foreground = isDownloadSuccess ? Brushes.Green : Brushes.Red;
@@ -800,6 +800,22 @@ namespace scm
         private void scanDisable()
         {
             byte[] temp2 = {0x04, 0xea, 0x04, 0x08};
+            HostCommand dObj = new HostCommand(new byte[] {0x94}, temp2.Concat(GetChecksum(temp2)).ToArray());
+            List<byte> data = dObj.fullPackaget();
+            EnterSettingMode();
+            var res = SerialPortWrite(data);
+            if (res == null)
+            {
+                ExitSettingMode();
+                throw new Exception("null");
+            }
+
+            ExitSettingMode();
+        }
+
+        private void factoryDefault()
+        {
+            byte[] temp2 = {0x04, 0xc8, 0x04, 0x08};
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp2.Concat(GetChecksum(temp2)).ToArray());
             List<byte> data = dObj.fullPackaget();
             EnterSettingMode();
@@ -988,6 +1004,37 @@ namespace scm
 
         private async void FactoryDefault_OnClick(object sender, RoutedEventArgs e)
         {
+            StatusTextBlock.Text = "";
+            BusyIndicator(true, "Sending...");
+            int success_count = 0;
+            int fail_count = 0;
+            await Task.Factory.StartNew(() =>
+            {
+                try
+                {
+                    factoryDefault();
+                    success_count++;
+                }
+                catch (Exception ex)
+                {
+                    Main.LogException(ex);
+                    fail_count++;
+                }
+            });
+
+            BusyIndicator(false);
+            if (success_count > 0)
+            {
+                StatusTextBlock.Foreground = Brushes.Green;
+                StatusTextBlock.Text = "Factory Default Ok";
+                ProtocolTextBlock.Text = "";
+            }
+
+            if (fail_count > 0)
+            {
+                StatusTextBlock.Foreground = Brushes.Red;
+                StatusTextBlock.Text = "Factory Default Fail(),please check connection and retry";
+            }
         }
 
         private async void Reboot_OnClick(object sender, RoutedEventArgs e)
