@@ -8,7 +8,7 @@ namespace System.Windows
     {
         public static Application Current { get; } = new Application();
         public Dispatcher Dispatcher { get; } = new Dispatcher();
-        public object MainWindow { get; set; }
+        public object MainWindow { get; }
     }
 
     // Runs the action at once, on the calling thread.
@@ -29,7 +29,7 @@ namespace scm
 
         public class DataGrid
         {
-            public object SelectedItems { get; set; }
+            public object SelectedItems { get; }
         }
     }
 }
