@@ -229,9 +229,8 @@ namespace scm
             Byte[] byteAry = new Byte[size];
             for (int i = 0; i < byteAry.Length; i++)
             {
-                // This loop always reads from the start of the string; the index argument is not
-                // used.
-                byteAry[i] = (byte)(0x10 * (HexToByte(hexString[2 * i])) + HexToByte(hexString[2 * i + 1]));
+                // Byte index + i sits at characters 2 * (index + i) and the one after it.
+                byteAry[i] = (byte)(0x10 * (HexToByte(hexString[2 * (index + i)])) + HexToByte(hexString[2 * (index + i) + 1]));
 
             }
             return byteAry;

@@ -329,9 +329,8 @@ namespace scm
                 _data = new byte[_dataLength];
                 for (i = _dataLength - 1; i >= 0; i--)
                 {
-                    // Data is taken counting back from the byte before the checksum, so _data[0]
-                    // is the last data byte and the order is reversed from the packet.
-                    _data[i] = packet[(packet.Length - 1) - 2 - i];
+                    // The data bytes end just before the checksum and keep the packet's order.
+                    _data[i] = packet[packet.Length - 2 - _dataLength + i];
                 }
             }
             return true;

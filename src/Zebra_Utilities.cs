@@ -47,12 +47,11 @@ namespace scm
         }
 
         /// <summary>
-        /// Reads the first two characters as a decimal number, so it expects the length byte's hex
-        /// text to hold only decimal digits.
+        /// Reads the first two characters as the length byte's hex value.
         /// </summary>
         public static int GetCmdLength(string cmd)
         {
-            return int.Parse(cmd.Substring(0, 2));
+            return int.Parse(cmd.Substring(0, 2), System.Globalization.NumberStyles.HexNumber);
         }
 
         public static bool IsUploadResponseAvailable(string response)

@@ -17,6 +17,12 @@ namespace scm.Tests
             Assert.Equal(discarded, count);
         }
 
+        [Fact]
+        public void GetBytes_ReadsSizeBytesFromTheGivenByteIndex()
+        {
+            Assert.Equal(new byte[] { 0x56, 0x78 }, SCM_Utilities.GetBytes("12345678", 2, 2));
+        }
+
         // Controller word one as MS851 packs it: 2103 at bit 3 (2 bits), 2105 at 5 (3 bits),
         // 2108 at 8, 2109 at 9, 2110 at 10 (1 bit each), 2111 at 11, 2113 at 13 (2 bits),
         // 2115 at 15 (1 bit).

@@ -17,10 +17,12 @@ namespace scm.Tests
             Assert.Equal(SCM_Utilities.GetBytes(packet), request.Packet);
         }
 
-        // A decoder's reply to a request is a PARAM_SEND from the decoder with the value as data.
+        // A decoder's reply to a request is a PARAM_SEND from the decoder with the value as data,
+        // high byte first as Packet writes it.
         [Theory]
         [InlineData("07C60000FF8C01FDA7", 0x008C, "01")]
         [InlineData("08C60000FFF14302FCFD", 0x0243, "02")]
+        [InlineData("0AC60000FFF80837012CFCCD", 0x0837, "012C")]
         public void Decode_ReadsTheDecodersParameterReply(string packet, int param, string data)
         {
             var reply = new ZebraCommand();

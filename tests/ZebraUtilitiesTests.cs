@@ -6,9 +6,11 @@ namespace scm.Tests
     {
         private const string Request = "05C704008CFEA4";
 
-        // A proper reply; the request echoed back; decode data 0xF3; ACK 0xD0; NAK 0xD1.
+        // A proper reply; one whose hex length byte is 0x0A; the request echoed back; decode data
+        // 0xF3; ACK 0xD0; NAK 0xD1.
         [Theory]
         [InlineData("07C60000FF8C01FDA7", true)]
+        [InlineData("0AC60000FFF80837012CFCCD", true)]
         [InlineData("05C704008CFEA4", false)]
         [InlineData("07F30000414243FE40", false)]
         [InlineData("04D00000FF2C", false)]
