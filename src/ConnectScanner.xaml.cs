@@ -37,9 +37,8 @@ namespace scm
             watcher.EventArrived += new EventArrivedEventHandler(Watcher_EventArrived);
             watcher.Start();
 
-            // Sorts ports by number, so COM10 comes after COM9; a name that is not "COM" plus
-            // digits makes Convert.ToInt32 throw.
-            var names = SerialPort.GetPortNames().OrderBy(port => Convert.ToInt32(port.Replace("COM", string.Empty))).ToList();
+            // Sorts ports by length, then name, so COM10 comes after COM9; any other name sorts too.
+            var names = SerialPort.GetPortNames().OrderBy(port => port.Length).ThenBy(port => port).ToList();
             PortComboBox.ItemsSource = names;
 
             // A saved port is preferred over the first listed port; setting the value raises
@@ -70,7 +69,7 @@ namespace scm
         public void Watcher_EventArrived(object sender, EventArrivedEventArgs e)
         {
             var comPortList = SerialPort.GetPortNames();
-            var sortedList = comPortList.OrderBy(port => Convert.ToInt32(port.Replace("COM", string.Empty))).ToList();
+            var sortedList = comPortList.OrderBy(port => port.Length).ThenBy(port => port).ToList();
             Application.Current.Dispatcher.Invoke(new Action(() =>
             {
                 PortComboBox.ItemsSource = sortedList;
@@ -192,7 +191,7 @@ namespace scm
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
                     // The busy indicator covers the window during the blocking write and is turned
-                    // off once SerialPortWrite returns; an exception skips the reset.
+                    // off once SerialPortWrite returns, or in the catch below if it throws.
                     busyIndicator.IsBusy = true;
                 }));
                 MainWindow.SerialPortInitial(port);
@@ -214,6 +213,10 @@ namespace scm
             catch (Exception ex)
             {
                 SiAuto.Main.LogException(ex);
+                Application.Current.Dispatcher.Invoke(new Action(() =>
+                {
+                    busyIndicator.IsBusy = false;
+                }));
                 return false;
             }
         }
@@ -225,7 +228,7 @@ namespace scm
         {
             await Task.Factory.StartNew(() =>
             {
-                var comPortList = SerialPort.GetPortNames().OrderBy(port => Convert.ToInt32(port.Replace("COM", string.Empty))).ToList();
+                var comPortList = SerialPort.GetPortNames().OrderBy(port => port.Length).ThenBy(port => port).ToList();
                 Application.Current.Dispatcher.Invoke(new Action(() =>
                 {
                     PortComboBox.ItemsSource = comPortList;

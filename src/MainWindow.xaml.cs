@@ -334,6 +334,9 @@ namespace scm
 
         private bool isDownloadSuccess;
 
+        // The XPS package whose pages pdfWebViewer shows.
+        private XpsDocument shownXps;
+
         public ConcurrentQueue<string> AttrSetCmdListConcurrentQueue = new ConcurrentQueue<string>();
 
         public MS851 device = new MS851();
@@ -452,13 +455,15 @@ namespace scm
         private void ShowFile_OnSelected(object sender, RoutedEventArgs e)
         {
             // The document file name must match the tree item's x:Name under pdf_files in the
-            // working directory. A missing file throws.
-            var xpsd = new XpsDocument(Environment.CurrentDirectory + "\\pdf_files\\" + ((TreeViewItem) sender).Name +
+            // program's folder. A missing file throws.
+            var xpsd = new XpsDocument(AppDomain.CurrentDomain.BaseDirectory + "pdf_files\\" + ((TreeViewItem) sender).Name +
                                        ".xps", FileAccess.Read);
             FixedDocumentSequence document = xpsd.GetFixedDocumentSequence();
             pdfWebViewer.Document = document;
-            // The package is closed once the document sequence has been handed to the viewer.
-            xpsd.Close();
+            // The viewer loads pages from the package as they are shown, so it stays open until
+            // another document replaces it.
+            shownXps?.Close();
+            shownXps = xpsd;
         }
 
         private async void OpenFileBT_OnClick(object sender, RoutedEventArgs e)
@@ -485,10 +490,12 @@ namespace scm
                         while (cont == true)
                         {
                             // Each child must have an id and a value element. A missing or
-                            // non-numeric id throws out of the task.
-                            ushort id = UInt16.Parse(xml.FindChild("id").Content);
+                            // non-numeric id ends the task before isSuccess is set, so the load
+                            // is reported as failed.
+                            if (!UInt16.TryParse(xml.FindChild("id")?.Content, out ushort id))
+                                return;
 
-                            String xmlValue = xml.FindChild("value").Content;
+                            String xmlValue = xml.FindChild("value")?.Content;
 
                             if (device.Settings.ContainsKey(id))
                             {
@@ -585,7 +592,8 @@ namespace scm
                 List<byte> response = null;
 
                 // Engine commands run inside setting mode, and MCU commands run after leaving it.
-                // Any failure returns at once, skipping the remaining steps and the exit.
+                // Any failure returns at once, skipping the remaining steps; an engine failure
+                // leaves setting mode first.
                 EnterSettingMode();
                 var engineCmdDict = device.EngineUploadCommandList();
 
@@ -596,7 +604,7 @@ namespace scm
                     {
                         Main.LogMessage("response is null");
                         fail_count++;
-                        // An early return leaves the device in setting mode, with no exit sent.
+                        ExitSettingMode();
                         return;
                     }
 
@@ -609,6 +617,7 @@ namespace scm
                     {
                         Main.LogMessage("response error");
                         fail_count++;
+                        ExitSettingMode();
                         return;
                     }
                 }
@@ -672,6 +681,7 @@ namespace scm
                     {
                         Main.LogMessage("response is null");
                         isDownloadSuccess = false;
+                        ExitSettingMode();
                         return;
                     }
 
@@ -683,6 +693,7 @@ namespace scm
                     {
                         Main.LogMessage("response error");
                         isDownloadSuccess = false;
+                        ExitSettingMode();
                         return;
                     }
                 }
@@ -752,9 +763,7 @@ namespace scm
             // Payload is four bytes followed by their checksum, sent as command 0x94.
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp.Concat(GetChecksum(temp)).ToArray());
             List<byte> data = dObj.fullPackaget();
-            // Unlike the other commands, aim-on does not enter setting mode. It sends the exit
-            // frame before writing.
-            ExitSettingMode();
+            EnterSettingMode();
             var res = SerialPortWrite(data);
             if (res == null)
             {
@@ -1109,20 +1118,22 @@ namespace scm
         {
             pdfWebViewer.Visibility = Visibility.Visible;
             AttributeDataGrid.Visibility = Visibility.Collapsed;
-            var xpsd = new XpsDocument(Environment.CurrentDirectory + "\\pdf_files\\appendix.xps", FileAccess.Read);
+            var xpsd = new XpsDocument(AppDomain.CurrentDomain.BaseDirectory + "pdf_files\\appendix.xps", FileAccess.Read);
             FixedDocumentSequence document = xpsd.GetFixedDocumentSequence();
             pdfWebViewer.Document = document;
-            xpsd.Close();
+            shownXps?.Close();
+            shownXps = xpsd;
         }
 
         private void ErrorCode_OnClick(object sender, RoutedEventArgs e)
         {
             pdfWebViewer.Visibility = Visibility.Visible;
             AttributeDataGrid.Visibility = Visibility.Collapsed;
-            var xpsd = new XpsDocument(Environment.CurrentDirectory + "\\pdf_files\\errorCodes.xps", FileAccess.Read);
+            var xpsd = new XpsDocument(AppDomain.CurrentDomain.BaseDirectory + "pdf_files\\errorCodes.xps", FileAccess.Read);
             FixedDocumentSequence document = xpsd.GetFixedDocumentSequence();
             pdfWebViewer.Document = document;
-            xpsd.Close();
+            shownXps?.Close();
+            shownXps = xpsd;
         }
 
         private void About_OnClick(object sender, RoutedEventArgs e)

@@ -10,8 +10,8 @@ namespace scm
         public WriteToCustomDefultsWindow()
         {
             InitializeComponent();
-            // Resolved against the current working directory, not the executable's folder.
-            pdfViewer.Navigate(System.Environment.CurrentDirectory + @"\pdf_files\WriteToCustomDefaults.pdf");
+            // Resolved against the executable's folder, whatever the working directory.
+            pdfViewer.Navigate(System.AppDomain.CurrentDomain.BaseDirectory + @"pdf_files\WriteToCustomDefaults.pdf");
         }
     }
 }
