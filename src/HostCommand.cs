@@ -39,7 +39,7 @@ namespace scm
             }
             catch (Exception exc)
             {
-                // On failure the error is only logged, and fields can stay null, so fullPackaget
+                // On failure the error is only logged, and fields can stay null, so fullPacket
                 // can then fail and return null.
                 SiAuto.Main.LogException(exc);
             }
@@ -81,7 +81,7 @@ namespace scm
             }
         }
 
-        public List<byte> fullPackaget()
+        public List<byte> fullPacket()
         {
             try
             {

@@ -1690,7 +1690,7 @@ namespace scm
 
                 // Add throws ArgumentException if two parameters ever produce the same command
                 // string.
-                commandList.Add(SCM_Utilities.GetString(hostCmd.fullPackaget().ToArray()), "");
+                commandList.Add(SCM_Utilities.GetString(hostCmd.fullPacket().ToArray()), "");
 
             }
             return commandList;
@@ -1717,7 +1717,7 @@ namespace scm
 
                 // The empty value is a slot: EngineDownloadResponseDecode reads each Value as the
                 // reply to the command in its Key.
-                commandList.Add(SCM_Utilities.GetString(hostCmd.fullPackaget().ToArray()), "");
+                commandList.Add(SCM_Utilities.GetString(hostCmd.fullPacket().ToArray()), "");
             }
 
             return commandList;
@@ -1844,7 +1844,7 @@ namespace scm
 
             if (hostCmd != null)
             {
-                List<byte> hexCommand = hostCmd.fullPackaget();
+                List<byte> hexCommand = hostCmd.fullPacket();
 
                 commandList.Add(SCM_Utilities.GetString(hexCommand.ToArray()), "");
             }
@@ -1861,7 +1861,7 @@ namespace scm
 
             HostCommand hostCmd = new HostCommand(new byte[] { 0x22 });
 
-            commandList.Add(SCM_Utilities.GetString(hostCmd.fullPackaget().ToArray()), "");
+            commandList.Add(SCM_Utilities.GetString(hostCmd.fullPacket().ToArray()), "");
 
             return commandList;
         }
@@ -1976,7 +1976,7 @@ namespace scm
         /// reply arrived. On the engine path the reply must not be null, since it is converted
         /// before any check.
         /// </summary>
-        public bool IsDownloadResponseAvaiable(string cmd, List<byte> response)
+        public bool IsDownloadResponseAvailable(string cmd, List<byte> response)
         {
             bool ret = false;
             if (IsEngineCmd(cmd))

@@ -626,15 +626,15 @@ namespace scm
                 var mcuCmdDic = device.MCUUploadCommandList();
                 foreach (string key in mcuCmdDic.Keys.ToList())
                 {
-                    List<byte> rrr = SerialPortWrite(SCM_Utilities.GetBytes(key).ToList());
-                    if (rrr == null)
+                    List<byte> mcuResponse = SerialPortWrite(SCM_Utilities.GetBytes(key).ToList());
+                    if (mcuResponse == null)
                     {
                         Main.LogMessage("mcu response is null");
                         fail_count++;
                         return;
                     }
 
-                    if (device.IsUploadResponseAvailable(key, rrr))
+                    if (device.IsUploadResponseAvailable(key, mcuResponse))
                     {
                         success_count++;
                     }
@@ -685,7 +685,7 @@ namespace scm
                         return;
                     }
 
-                    if (device.IsDownloadResponseAvaiable(key, response))
+                    if (device.IsDownloadResponseAvailable(key, response))
                     {
                         engineCmdDict[key] = SCM_Utilities.GetString(response.ToArray());
                     }
@@ -705,15 +705,15 @@ namespace scm
                 Dictionary<string, string> mcuCmdDict = device.MCUDownloadCommandList();
                 foreach (string key in mcuCmdDict.Keys.ToList())
                 {
-                    List<byte> rrr = SerialPortWrite(SCM_Utilities.GetBytes(key).ToList());
-                    if (rrr == null)
+                    List<byte> mcuResponse = SerialPortWrite(SCM_Utilities.GetBytes(key).ToList());
+                    if (mcuResponse == null)
                     {
                         Main.LogMessage("mcu response is null");
                         isDownloadSuccess = false;
                         return;
                     }
 
-                    mcuCmdDict[key] = SCM_Utilities.GetString(rrr.ToArray());
+                    mcuCmdDict[key] = SCM_Utilities.GetString(mcuResponse.ToArray());
                 }
 
                 isDownloadSuccess = device.MCUDownloadResponseDecode(mcuCmdDict) && isDownloadSuccess;
@@ -749,7 +749,7 @@ namespace scm
         {
             byte[] bytes = new byte[] {0x02, 0x00, 0x04, 0x81, 0x22, 0xff, 0x59, 0x03};
             HostCommand hcObj = new HostCommand(new byte[] {0x81}, new byte[] {0x22});
-            var res = SerialPortWrite(hcObj.fullPackaget());
+            var res = SerialPortWrite(hcObj.fullPacket());
             if (res == null)
             {
                 throw new Exception("null");
@@ -762,7 +762,7 @@ namespace scm
             byte[] temp = {0x04, 0xc5, 0x04, 0x08};
             // Payload is four bytes followed by their checksum, sent as command 0x94.
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp.Concat(GetChecksum(temp)).ToArray());
-            List<byte> data = dObj.fullPackaget();
+            List<byte> data = dObj.fullPacket();
             EnterSettingMode();
             var res = SerialPortWrite(data);
             if (res == null)
@@ -778,7 +778,7 @@ namespace scm
         {
             byte[] temp2 = {0x04, 0xc4, 0x04, 0x08};
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp2.Concat(GetChecksum(temp2)).ToArray());
-            List<byte> data = dObj.fullPackaget();
+            List<byte> data = dObj.fullPacket();
             EnterSettingMode();
             var res = SerialPortWrite(data);
             if (res == null)
@@ -794,7 +794,7 @@ namespace scm
         {
             byte[] temp2 = {0x04, 0xe9, 0x04, 0x08};
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp2.Concat(GetChecksum(temp2)).ToArray());
-            List<byte> data = dObj.fullPackaget();
+            List<byte> data = dObj.fullPacket();
             EnterSettingMode();
             var res = SerialPortWrite(data);
             if (res == null)
@@ -810,7 +810,7 @@ namespace scm
         {
             byte[] temp2 = {0x04, 0xea, 0x04, 0x08};
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp2.Concat(GetChecksum(temp2)).ToArray());
-            List<byte> data = dObj.fullPackaget();
+            List<byte> data = dObj.fullPacket();
             EnterSettingMode();
             var res = SerialPortWrite(data);
             if (res == null)
@@ -826,7 +826,7 @@ namespace scm
         {
             byte[] temp2 = {0x04, 0xc8, 0x04, 0x08};
             HostCommand dObj = new HostCommand(new byte[] {0x94}, temp2.Concat(GetChecksum(temp2)).ToArray());
-            List<byte> data = dObj.fullPackaget();
+            List<byte> data = dObj.fullPacket();
             EnterSettingMode();
             var res = SerialPortWrite(data);
             if (res == null)
@@ -1208,8 +1208,8 @@ namespace scm
                         BitVector32.Section section3T3 = BitVector32.CreateSection(3, section1T3);
                         BitVector32.Section section3T4 = BitVector32.CreateSection(3, section3T3);
                         BitVector32.Section section1T4 = BitVector32.CreateSection(1, section3T4);
-                        BitVector32.Section section3T5 = BitVector32.CreateSection(7, section1T4);
-                        BitVector32.Section section7T6 = BitVector32.CreateSection(7, section3T5);
+                        BitVector32.Section section7T5 = BitVector32.CreateSection(7, section1T4);
+                        BitVector32.Section section7T6 = BitVector32.CreateSection(7, section7T5);
                         BitVector32.Section section3T6 = BitVector32.CreateSection(3, section7T6);
                         BitVector32.Section section15T6 = BitVector32.CreateSection(15, section3T6);
                         BitVector32.Section section1T7 = BitVector32.CreateSection(1, section15T6);
@@ -1226,7 +1226,7 @@ namespace scm
                             {2111, bitVector[section3T3].ToString()},
                             {2113, bitVector[section3T4].ToString()},
                             {2115, bitVector[section1T4].ToString()},
-                            {2200, bitVector[section3T5].ToString()},
+                            {2200, bitVector[section7T5].ToString()},
                             {2203, bitVector[section7T6].ToString()},
                             {2206, bitVector[section3T6].ToString()},
                             {2208, bitVector[section15T6].ToString()},
@@ -1256,8 +1256,8 @@ namespace scm
             BitVector32.Section section3T3 = BitVector32.CreateSection(3, section1T3);
             BitVector32.Section section3T4 = BitVector32.CreateSection(3, section3T3);
             BitVector32.Section section1T4 = BitVector32.CreateSection(1, section3T4);
-            BitVector32.Section section3T5 = BitVector32.CreateSection(7, section1T4);
-            BitVector32.Section section7T6 = BitVector32.CreateSection(7, section3T5);
+            BitVector32.Section section7T5 = BitVector32.CreateSection(7, section1T4);
+            BitVector32.Section section7T6 = BitVector32.CreateSection(7, section7T5);
             BitVector32.Section section3T6 = BitVector32.CreateSection(3, section7T6);
             BitVector32.Section section15T6 = BitVector32.CreateSection(15, section3T6);
             BitVector32.Section section1T7 = BitVector32.CreateSection(1, section15T6);
@@ -1271,7 +1271,7 @@ namespace scm
             bitVector[section3T3] = GetSelectValue(2111);
             bitVector[section3T4] = GetSelectValue(2113);
             bitVector[section1T4] = GetSelectValue(2115);
-            bitVector[section3T5] = GetSelectValue(2200);
+            bitVector[section7T5] = GetSelectValue(2200);
             bitVector[section7T6] = GetSelectValue(2203);
             bitVector[section3T6] = GetSelectValue(2206);
             bitVector[section15T6] = GetSelectValue(2208);
@@ -1305,7 +1305,7 @@ namespace scm
 
                 if (hcObj != null)
                 {
-                    var res2 = SerialPortWrite(hcObj.fullPackaget());
+                    var res2 = SerialPortWrite(hcObj.fullPacket());
                     ExitSettingMode();
                     if (res2 == null)
                     {

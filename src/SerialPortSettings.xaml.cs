@@ -18,7 +18,7 @@ namespace scm
         private string buadrate;
         private string dataBits;
         private string parity;
-        private string stopBtis;
+        private string stopBits;
 
         public SerialPortSettings()
         {
@@ -73,8 +73,8 @@ namespace scm
 
         private void StopbitsComboBox_OnSelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            stopBtis = ((sender as ComboBox).SelectedItem as ComboBoxItem).Content as string;
-            Trace.WriteLine(stopBtis);
+            stopBits = ((sender as ComboBox).SelectedItem as ComboBoxItem).Content as string;
+            Trace.WriteLine(stopBits);
         }
 
         private async void OKButton_OnClick(object sender, RoutedEventArgs e)
@@ -87,7 +87,7 @@ namespace scm
                 Properties.Settings.Default.Buadrate = buadrate;
                 Properties.Settings.Default.Databits = dataBits;
                 Properties.Settings.Default.Parity = parity;
-                Properties.Settings.Default.Stopbits = stopBtis;
+                Properties.Settings.Default.Stopbits = stopBits;
                 Properties.Settings.Default.Save();
 
                 MainWindow.SerialPortInitial(null);

@@ -13,13 +13,13 @@ namespace scm.Tests
         [InlineData("A1", "00", "020004 A1 00 FF5B 03")]
         [InlineData("21", null, "020003 21 FFDC 03")]
         [InlineData("24", null, "020003 24 FFD9 03")]
-        public void FullPackaget_EqualsTheProgramsLiteralFrame(string id, string data, string frame)
+        public void FullPacket_EqualsTheProgramsLiteralFrame(string id, string data, string frame)
         {
             var command = data == null
                 ? new HostCommand(SCM_Utilities.GetBytes(id))
                 : new HostCommand(SCM_Utilities.GetBytes(id), SCM_Utilities.GetBytes(data));
 
-            Assert.Equal(SCM_Utilities.GetBytes(frame), command.fullPackaget());
+            Assert.Equal(SCM_Utilities.GetBytes(frame), command.fullPacket());
         }
 
         // Download: MS851.EngineDownloadCommandList wraps each parameter request in command 0x94.
@@ -28,7 +28,7 @@ namespace scm.Tests
         {
             var request = SCM_Utilities.GetBytes(Zebra_Utilities.GetValueCmdPacket(140));
 
-            var frame = new HostCommand(new byte[] { 0x94 }, request).fullPackaget();
+            var frame = new HostCommand(new byte[] { 0x94 }, request).fullPacket();
 
             Assert.Equal(SCM_Utilities.GetBytes("02000A 94 05C704008CFEA4 FC64 03"), frame);
         }
@@ -39,7 +39,7 @@ namespace scm.Tests
         {
             var send = new ZebraCommand(ZebraCommand.PARAM_SEND, 0x04, 0x08, 0xFF, 140, SCM_Utilities.GetBytes("02"));
 
-            var frame = new HostCommand(new byte[] { 0x94 }, send.Packet.ToArray()).fullPackaget();
+            var frame = new HostCommand(new byte[] { 0x94 }, send.Packet.ToArray()).fullPacket();
 
             Assert.Equal(SCM_Utilities.GetBytes("02000C 94 07C60408FF8C02FD9A FB63 03"), frame);
         }

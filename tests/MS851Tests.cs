@@ -14,7 +14,7 @@ namespace scm.Tests
         {
             var device = new MS851();
             device.MCUVersion = "FW:v1.51";
-            var request = SCM_Utilities.GetString(new HostCommand(new byte[] { 0x94 }, SCM_Utilities.GetBytes(Zebra_Utilities.GetValueCmdPacket(45))).fullPackaget().ToArray());
+            var request = SCM_Utilities.GetString(new HostCommand(new byte[] { 0x94 }, SCM_Utilities.GetBytes(Zebra_Utilities.GetValueCmdPacket(45))).fullPacket().ToArray());
             Assert.Contains(request, device.EngineDownloadCommandList().Keys);
 
             var replies = new Dictionary<string, string> { { request, "02000C9407C60000FF2D02FE05FC6203" } };
@@ -62,7 +62,7 @@ namespace scm.Tests
             var frame = SCM_Utilities.GetBytes(device.MCUUploadCommandList().Keys.Single());
             Assert.Equal(0x23, frame[3]);
             var words = frame.Skip(4).Take(frame.Length - 7).ToArray();
-            var reply = SCM_Utilities.GetString(new HostCommand(new byte[] { 0x22 }, words).fullPackaget().ToArray());
+            var reply = SCM_Utilities.GetString(new HostCommand(new byte[] { 0x22 }, words).fullPacket().ToArray());
             var readBack = new MS851();
 
             Assert.True(readBack.MCUDownloadResponseDecode(new Dictionary<string, string> { { "", reply } }));
@@ -111,8 +111,8 @@ namespace scm.Tests
             Assert.True(device.IsUploadResponseAvailable(controllerWrite, SCM_Utilities.GetBytes("020003 06 FFF7 03").ToList()));
             Assert.False(device.IsUploadResponseAvailable(controllerWrite, SCM_Utilities.GetBytes("020003 15 FFE8 03").ToList()));
             Assert.True(device.IsUploadResponseAvailable(engineWrite, SCM_Utilities.GetBytes("020009 94 04D00000FF2C FD64 03").ToList()));
-            Assert.False(device.IsDownloadResponseAvaiable(engineRead, SCM_Utilities.GetBytes("02000A 94 05D1000001FF29 FD63 03").ToList()));
-            Assert.True(device.IsDownloadResponseAvaiable(controllerRead, SCM_Utilities.GetBytes("020009 22 0080 0000 0020 FF35 03").ToList()));
+            Assert.False(device.IsDownloadResponseAvailable(engineRead, SCM_Utilities.GetBytes("02000A 94 05D1000001FF29 FD63 03").ToList()));
+            Assert.True(device.IsDownloadResponseAvailable(controllerRead, SCM_Utilities.GetBytes("020009 22 0080 0000 0020 FF35 03").ToList()));
             Assert.Throws<Exception>(() => device.MCUVersion = "v1.51");
         }
     }
