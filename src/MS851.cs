@@ -1679,7 +1679,7 @@ namespace scm
 
                 // Each packet carries the parameter ID as key and the hex text as its value bytes.
                 // The other constructor arguments are the same for every parameter.
-                ZebraCommand zebraCommand = new ZebraCommand(ZebraCommand.PARAM_SEND, 0x04, 0x08, 0xFF, key, SCM_Utilities.GetBytes(tmp));
+                ZebraCommand zebraCommand = new ZebraCommand(ZebraCommand.PARAM_SEND, ZebraCommand.SOURCE_HOST, 0x08, ZebraCommand.BEEP_MUTE, key, SCM_Utilities.GetBytes(tmp));
 
                 List<byte> hexCommand = zebraCommand.Packet;
 
