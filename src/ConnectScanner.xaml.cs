@@ -204,7 +204,7 @@ namespace scm
                 {
                     // The third response byte must be 0x07 or 0x09 for the device to count as
                     // supported; a response shorter than three bytes throws and is caught below.
-                    if (response[2].Equals((byte)0x07) || response[2].Equals((byte)0x09))
+                    if (response[2].Equals(0x07) || response[2].Equals(0x09))
                         return true;
                 }
 

@@ -449,7 +449,7 @@ namespace scm
             // so 5 gives "0.5", 37 gives "3.7" and 99 gives "9.9".
             for (int i = 5; i < 100; i++)
             {
-                MS851_136.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", (int)(i / 10), (int)(i % 10)));
+                MS851_136.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", i / 10, i % 10));
             }
             // The default "3.0" is code 30, sent as "1E".
             MS851_136.SelectedValue = "3.0";
@@ -463,7 +463,7 @@ namespace scm
             // Same tenths scale, but starting at 0. The default "0.0" is code 0, sent as "00".
             for (int i = 0; i < 100; i++)
             {
-                MS851_237.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", (int)(i / 10), (int)(i % 10)));
+                MS851_237.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", i / 10, i % 10));
             }
             MS851_237.SelectedValue = "0.0";
             MS851_237.DataType = Parm_Data_Type.B;
@@ -503,7 +503,7 @@ namespace scm
             // Tenths 0–99. The default "2.0" is code 20, sent as "14".
             for (int i = 0; i < 100; i++)
             {
-                MS851_853.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", (int)(i / 10), (int)(i % 10)));
+                MS851_853.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", i / 10, i % 10));
             }
             MS851_853.SelectedValue = "2.0";
             MS851_853.DataType = Parm_Data_Type.B;
@@ -517,7 +517,7 @@ namespace scm
             // "0A".
             for (int i = 5; i < 100; i++)
             {
-                MS851_854.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", (int)(i / 10), (int)(i % 10)));
+                MS851_854.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", i / 10, i % 10));
             }
             MS851_854.SelectedValue = "1.0";
             MS851_854.DataType = Parm_Data_Type.B;
@@ -530,7 +530,7 @@ namespace scm
             // Tenths 0–99. The default "1.0" is code 10.
             for (int i = 0; i < 100; i++)
             {
-                MS851_137.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", (int)(i / 10), (int)(i % 10)));
+                MS851_137.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", i / 10, i % 10));
             }
             MS851_137.SelectedValue = "1.0";
             MS851_137.DataType = Parm_Data_Type.B;
@@ -543,7 +543,7 @@ namespace scm
             // Tenths start at 1, so 0.0 is not offered. The default "0.2" is code 2, sent as "02".
             for (int i = 1; i < 100; i++)
             {
-                MS851_144.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", (int)(i / 10), (int)(i % 10)));
+                MS851_144.ValueDictionary.Add(i.ToString(), string.Format("{0}.{1}", i / 10, i % 10));
             }
             MS851_144.SelectedValue = "0.2";
             MS851_144.DataType = Parm_Data_Type.B;

@@ -11,11 +11,11 @@ namespace scm
     /// </summary>
     public class ZebraCommand
     {
-        public static byte PARAM_SEND = (byte)0xC6; // Used to set the value of a parameter in the decoder
-        public static byte PARAM_REQUEST = (byte)0xC7; // Used to read a parameter's setting in the decoder
-        public static byte SOURCE_DECODER = (byte)0x00;
-        public static byte SOURCE_HOST = (byte)0x04;
-        public static byte BEEP_MUTE = (byte)0xFF;
+        public static byte PARAM_SEND = 0xC6; // Used to set the value of a parameter in the decoder
+        public static byte PARAM_REQUEST = 0xC7; // Used to read a parameter's setting in the decoder
+        public static byte SOURCE_DECODER = 0x00;
+        public static byte SOURCE_HOST = 0x04;
+        public static byte BEEP_MUTE = 0xFF;
 
         private byte _length;
         private byte _opcode;
@@ -122,13 +122,13 @@ namespace scm
                         switch (hc.Substring(1, 1))
                         {
                             case "1":
-                                bt[indexData] = (byte)240;
+                                bt[indexData] = 240;
                                 break;
                             case "2":
-                                bt[indexData] = (byte)241;
+                                bt[indexData] = 241;
                                 break;
                             case "3":
-                                bt[indexData] = (byte)242;
+                                bt[indexData] = 242;
                                 break;
                         }
                         // Takes the low byte from hex text, so 0x0123 yields 0x23.
@@ -136,7 +136,7 @@ namespace scm
                         break;
                     case 3:
                         // Example: 0x0456 gives {248, 0x04, 0x56}.
-                        bt[indexData] = (byte)248;
+                        bt[indexData] = 248;
                         string param = _param.ToString("X4");
                         bt[indexData + 1] = SCM_Utilities.GetByte(param, 0);
                         bt[indexData + 2] = SCM_Utilities.GetByte(param, 1);
@@ -346,7 +346,7 @@ namespace scm
             byte[] csum = new byte[2] { 0x00, 0x00 };
             for (int i = 0; i < data.Length; i++)
             {
-                if ((int)(csum[1] + data[i]) > (int)0xFF)
+                if (csum[1] + data[i] > 0xFF)
                     csum[0]++;
                 csum[1] += data[i];
             }
@@ -354,7 +354,7 @@ namespace scm
             byte[] rc = new byte[2];
             rc[0] = (byte)(csum[0] ^ ff[0]);
             rc[1] = (byte)(csum[1] ^ ff[1]);
-            if (rc[1] == (byte)0xFF)
+            if (rc[1] == 0xFF)
             {
                 rc[0]++;
                 rc[1] = 0x00;

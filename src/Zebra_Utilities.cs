@@ -26,7 +26,7 @@ namespace scm
             {
                 // The carry into the high byte is taken before the low byte wraps; the high byte
                 // itself wraps past 0xFF.
-                if (csum[1] + data[i] > (byte)0xFF)
+                if (csum[1] + data[i] > 0xFF)
                     csum[0]++;
                 csum[1] += data[i];
             }
@@ -36,7 +36,7 @@ namespace scm
             rc[1] = (byte)(csum[1] ^ ff[1]);
             // Adds one to the inverted value, carrying into the high byte when the low byte is
             // 0xFF.
-            if (rc[1] == (byte)0xFF)
+            if (rc[1] == 0xFF)
             {
                 rc[0]++;
                 rc[1] = 0x00;
