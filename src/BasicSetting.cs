@@ -61,8 +61,7 @@ namespace scm
                         () => {
                             //When there are too many values one cannot choose in a list.
                             //This is the only way that need to input value directly.
-                            bool isTooMany = IsTheNumberOfValueTooMany;
-                            if (false == isTooMany) {
+                            if (!IsTheNumberOfValueTooMany) {
                                 // In pick mode, a value outside ValueList, or equal to the current
                                 // one, is dropped without notification.
                                 if (value != _selectedValue && ValueList.Contains(value)) {
@@ -70,7 +69,7 @@ namespace scm
                                     NotifyPropertyChanged("SelectedValue");
                                 }
                             }
-                            else if (isTooMany == true) {
+                            else {
                                 // In typed mode any value is stored and always notifies, including
                                 // a repeat or null.
                                 _selectedValue = value;
@@ -83,7 +82,6 @@ namespace scm
                                     Console.WriteLine(e);
                                 }
                             }
-                            return;
                         }
                     )
                 );

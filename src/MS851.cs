@@ -1836,18 +1836,13 @@ namespace scm
                 data = settingOne.ToString("X4") + settingTwo.ToString("X4") + settingThree.ToString("X4");
             }
 
-            HostCommand hostCmd = null;
-
             // 0x23 is the code this class uses for the controller write. Its reply is judged by
             // IsUploadResponseAvailable from byte 3.
-            hostCmd = new HostCommand(new byte[] { 0x23 }, SCM_Utilities.GetBytes(data));
+            HostCommand hostCmd = new HostCommand(new byte[] { 0x23 }, SCM_Utilities.GetBytes(data));
 
-            if (hostCmd != null)
-            {
-                List<byte> hexCommand = hostCmd.fullPacket();
+            List<byte> hexCommand = hostCmd.fullPacket();
 
-                commandList.Add(SCM_Utilities.GetString(hexCommand.ToArray()), "");
-            }
+            commandList.Add(SCM_Utilities.GetString(hexCommand.ToArray()), "");
             return commandList;
         }
 

@@ -84,8 +84,6 @@ namespace scm
                 sp = new SerialPort();
                 sp.ReadTimeout = 5000;
                 sp.WriteTimeout = 5000;
-                int timeout = sp.ReadTimeout;
-                timeout = sp.WriteTimeout;
                 if (port == null)
                 {
                     sp.PortName = Properties.Settings.Default.Port;
@@ -142,11 +140,9 @@ namespace scm
                 //偵測掃描槍韌體,序號
                 if (port == null)
                 {
-                    List<byte> res =
-                        null;
                     var wnd = (MainWindow) Application.Current.MainWindow;
                     var asciiEncoding = new ASCIIEncoding();
-                    res = SerialPortWrite(GET_FIRMWARE_VERSION.ToList());
+                    var res = SerialPortWrite(GET_FIRMWARE_VERSION.ToList());
                     if (res != null)
                     {
                         // Reply payload starts at index 4, after the start byte, two length bytes
@@ -164,9 +160,7 @@ namespace scm
                     var res2 = SerialPortWrite(GET_SERIAL_NUMBER.ToList());
                     if (res2 != null)
                     {
-                        var sn =
-                            res2.GetRange(4, (res2[2]
-                                              - 3));
+                        var sn = res2.GetRange(4, (res2[2] - 3));
                         Application.Current.Dispatcher.Invoke(new Action(delegate
                         {
                             wnd.SerialNumber.Text = asciiEncoding.GetString(sn.ToArray());
@@ -382,7 +376,7 @@ namespace scm
             // Items not listed in showTreeItem keep their XAML visibility.
             if (device.showTreeItem.ContainsKey(item.Name))
             {
-                item.Visibility = @device.showTreeItem[item.Name] ? Visibility.Visible : Visibility.Collapsed;
+                item.Visibility = device.showTreeItem[item.Name] ? Visibility.Visible : Visibility.Collapsed;
             }
 
             foreach (TreeViewItem child in item.Items)
@@ -587,7 +581,6 @@ namespace scm
             int fail_count = 0;
             await Task.Factory.StartNew(() =>
             {
-                var sb = new StringBuilder();
                 Main.EnterProcess("Upload");
                 List<byte> response = null;
 
@@ -661,14 +654,6 @@ namespace scm
             BusyIndicator(true, "Downloading...");
             await Task.Factory.StartNew(() =>
             {
-                // Read-once fields; after a download, the result comes from the decode calls on
-                // device.
-                List<ushort> idList = device.Settings.Keys.ToList();
-                var sb = new StringBuilder();
-                Stopwatch timer = Stopwatch.StartNew();
-                Chilkat.Xml respXml = new Chilkat.Xml();
-                respXml.Tag = "outArgs";
-                StringBuilder strArr = new StringBuilder();
                 List<byte> response = null;
                 Main.EnterProcess("Download");
                 EnterSettingMode();
@@ -747,7 +732,6 @@ namespace scm
 
         private void startBeep()
         {
-            byte[] bytes = new byte[] {0x02, 0x00, 0x04, 0x81, 0x22, 0xff, 0x59, 0x03};
             HostCommand hcObj = new HostCommand(new byte[] {0x81}, new byte[] {0x22});
             var res = SerialPortWrite(hcObj.fullPacket());
             if (res == null)
@@ -1059,7 +1043,6 @@ namespace scm
             int fail_count = 0;
             await Task.Factory.StartNew(() =>
             {
-                StringBuilder sb = new StringBuilder();
                 Chilkat.Xml xml = new Chilkat.Xml();
                 xml.LoadXml(cmd);
 
@@ -1092,7 +1075,6 @@ namespace scm
             int fail_count = 0;
             await Task.Factory.StartNew(() =>
             {
-                StringBuilder sb = new StringBuilder();
                 Chilkat.Xml xml = new Chilkat.Xml();
                 xml.LoadXml(cmd);
 
@@ -1175,18 +1157,15 @@ namespace scm
 
         private Dictionary<ushort, string> LoadMCUSetting()
         {
-            List<byte> res2 = null;
-            res2 = SerialPortWrite(new List<byte>() {0x02, 0x00, 0x03, 0x22, 0xFF, 0xDB, 0x03});
+            List<byte> res2 = SerialPortWrite(new List<byte>() {0x02, 0x00, 0x03, 0x22, 0xFF, 0xDB, 0x03});
             if (res2 != null && res2.Count > 0)
             {
                 // Expected reply: length 0x07 and command 0x22, carrying a 32-bit word in bytes 4
                 // to 7, most significant byte first.
                 Main.LogArray("read", new object[] {res2});
-                var b1 = res2[2];
-                if (b1.Equals(0x07))
+                if (res2[2].Equals(0x07))
                 {
-                    var b2 = res2[3];
-                    if (b2.Equals(0x22))
+                    if (res2[3].Equals(0x22))
                     {
                         byte[] temp = {res2[4], res2[5], res2[6], res2[7]};
                         // After reversing, bytes 4 and 5 form the high 16 bits and bytes 6 and 7
@@ -1300,27 +1279,23 @@ namespace scm
                 // first. Example 0x12345678 is sent as 12 34 56 78, matching how LoadMCUSetting
                 // reads the word.
                 byte[] data = new byte[] {buf[1], buf[0], buf[3], buf[2]};
-                HostCommand hcObj = null;
-                hcObj = new HostCommand(new byte[] {0x23}, data);
+                HostCommand hcObj = new HostCommand(new byte[] {0x23}, data);
 
-                if (hcObj != null)
+                var res2 = SerialPortWrite(hcObj.fullPacket());
+                ExitSettingMode();
+                if (res2 == null)
                 {
-                    var res2 = SerialPortWrite(hcObj.fullPacket());
-                    ExitSettingMode();
-                    if (res2 == null)
-                    {
-                        return false;
-                    }
+                    return false;
+                }
 
-                    if (res2[3].Equals(0x15))
-                    {
-                        return false;
-                    }
+                if (res2[3].Equals(0x15))
+                {
+                    return false;
+                }
 
-                    if (res2[3].Equals(0x06))
-                    {
-                        return true;
-                    }
+                if (res2[3].Equals(0x06))
+                {
+                    return true;
                 }
             }
 

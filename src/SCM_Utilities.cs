@@ -237,8 +237,7 @@ namespace scm
         }
         public static Byte[] GetBytes(string hexString)
         {
-            int discarded = 0;
-            return GetBytes(hexString, out discarded);    
+            return GetBytes(hexString, out _);    
         }
         /// <summary>
         /// Non-hex characters are skipped and counted in discarded; an odd trailing digit is also
