@@ -8,8 +8,7 @@ namespace scm
     /// Removes the system menu from the window's style, which takes the title bar close button with
     /// it.
     /// </summary>
-    public class HideCloseButtonOnWindow : System.Windows.Interactivity.Behavior
-<System.Windows.Window>
+    public class HideCloseButtonOnWindow : System.Windows.Interactivity.Behavior<System.Windows.Window>
     {
         private const int GWL_STYLE = -16;
         private const int WS_SYSMENU = 0x80000;

@@ -266,7 +266,8 @@ namespace scm
             MS851_2113.SelectedValue = "UTF8";
             MS851_2113.DataType = Parm_Data_Type.MCUSetting;
             MS851_2113.Permission = Parm_Permission.R | Parm_Permission.P;
-            MS851_2113.Parent = SCM_Tree_Item_Name.MiscellaneousOptions; tmpSettings.Add(MS851_2113.ID, MS851_2113);
+            MS851_2113.Parent = SCM_Tree_Item_Name.MiscellaneousOptions;
+            tmpSettings.Add(MS851_2113.ID, MS851_2113);
 
             // Disable is added before Enable, but the codes decide: Enable is 0 and Disable is 1.
             BasicSetting MS851_2115 = new BasicSetting(2115, "Select one of the following options to set an option for label setting", true, System.Windows.Visibility.Visible);
@@ -314,7 +315,8 @@ namespace scm
             MS851_2206.Attribute = "Upper/Lower Case";
             MS851_2206.ValueDictionary.Add("0", "Auto");
             MS851_2206.ValueDictionary.Add("1", "Lower");
-            MS851_2206.ValueDictionary.Add("2", "Upper"); MS851_2206.SelectedValue = "Auto";
+            MS851_2206.ValueDictionary.Add("2", "Upper");
+            MS851_2206.SelectedValue = "Auto";
             MS851_2206.DataType = Parm_Data_Type.MCUSetting;
             MS851_2206.Permission = Parm_Permission.R | Parm_Permission.P;
             MS851_2206.Parent = SCM_Tree_Item_Name.MiscellaneousOptions;
